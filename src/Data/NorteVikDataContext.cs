@@ -16,7 +16,7 @@ namespace PrinoTor.NorteVik.Model.Data
 
         public DbSet<Category> Categories { get; set; }
 
-        public DbSet<ApolloCategory> ApolloCategories { get; set; }
+        public DbSet<EvmeriaCategory> ApolloCategories { get; set; }
 
         public DbSet<ApplicantJob> ApplicantJobs { get; set; }
 

@@ -214,16 +214,14 @@ namespace PrinoTor.NorteVik.Model.Data;
                 new Branding() { Name = "HARBORLIGHT", Categories = categories, Jobs = jobs1}
             };
 
-            // Role Id, Name and NormalizedName all hold the same constant so that code can look
-            // roles up by the constant directly. NormalizedName is normally upper case for
-            // Identity's lookups; these constants are mixed case except "RH", so lookups by
-            // normalized name may miss the first two. The concurrency stamp is just the seed time
-            // as text.
+            // Role Id and Name hold the same constant so that code can look roles up by the
+            // constant directly; NormalizedName is its upper-cased form, as Identity's lookups
+            // expect. The concurrency stamp is just the seed time as text.
             List<IdentityRole> roles = new()
             {
-                new IdentityRole { Id = ConstantValues.Administrator, Name = ConstantValues.Administrator, NormalizedName = ConstantValues.Administrator, ConcurrencyStamp = DateTime.Now.ToString()},
-                new IdentityRole { Id = ConstantValues.User, Name = ConstantValues.User, NormalizedName = ConstantValues.User, ConcurrencyStamp = DateTime.Now.ToString()},
-                new IdentityRole { Id = ConstantValues.RH, Name = ConstantValues.RH, NormalizedName = ConstantValues.RH, ConcurrencyStamp = DateTime.Now.ToString()}
+                new IdentityRole { Id = ConstantValues.Administrator, Name = ConstantValues.Administrator, NormalizedName = ConstantValues.Administrator.ToUpperInvariant(), ConcurrencyStamp = DateTime.Now.ToString()},
+                new IdentityRole { Id = ConstantValues.User, Name = ConstantValues.User, NormalizedName = ConstantValues.User.ToUpperInvariant(), ConcurrencyStamp = DateTime.Now.ToString()},
+                new IdentityRole { Id = ConstantValues.RH, Name = ConstantValues.RH, NormalizedName = ConstantValues.RH.ToUpperInvariant(), ConcurrencyStamp = DateTime.Now.ToString()}
             };
 
             // Roles are independent of the rest of the graph, so their place in this order does
