@@ -14,6 +14,10 @@ stubs/node_modules/.bin/azurite --blobHost 127.0.0.1 --queueHost 127.0.0.1 --tab
     --inMemoryPersistence --silent --skipApiVersionCheck --disableTelemetry >/dev/null &
 pids+=($!)
 
+# MailDev, the mail server: SMTP on 1025, its web page and API on 1080.
+stubs/node_modules/.bin/maildev --ip 127.0.0.1 --web-ip 127.0.0.1 --smtp 1025 --web 1080 --silent &
+pids+=($!)
+
 wait_for_port() {
     for _ in $(seq 1 60); do
         (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null && return 0
@@ -22,6 +26,6 @@ wait_for_port() {
     echo "nothing answers on port $1" >&2
     return 1
 }
-for port in 10000 10001; do wait_for_port "$port"; done
+for port in 10000 10001 1025 1080; do wait_for_port "$port"; done
 
 dotnet test PrinoTor.NorteVik.Model.slnx
