@@ -28,4 +28,5 @@ wait_for_port() {
 }
 for port in 10000 10001 1025 1080; do wait_for_port "$port"; done
 
-dotnet test PrinoTor.NorteVik.Model.slnx
+dotnet build PrinoTor.NorteVik.Model.slnx
+dotnet test PrinoTor.NorteVik.Model.slnx --no-build
