@@ -5,17 +5,11 @@ using PrinoTor.NorteVik.Model.Helpers;
 
 namespace PrinoTor.NorteVik.Model.Tests;
 
-[CollectionDefinition(Name, DisableParallelization = true)]
-public class MailDevCollection
-{
-    public const string Name = "MailDev";
-}
-
 /// <summary>
 /// Runs against MailDev (SMTP on 127.0.0.1:1025, API on 127.0.0.1:1080), which ./test.sh starts;
-/// the messages-API stand-in delivers there too. The tests share its inbox, so none runs beside another.
+/// the messages-API stand-in delivers there too. The tests share its inbox, so they stay in this one
+/// class, which xunit runs one test at a time.
 /// </summary>
-[Collection(MailDevCollection.Name)]
 public class SMTPSenderTests
 {
     private static readonly HttpClient MailDev = new() { BaseAddress = new Uri("http://127.0.0.1:1080") };
@@ -43,12 +37,12 @@ public class SMTPSenderTests
         new(new ConfigurationBuilder().AddInMemoryCollection(settings).Build());
 
     /// <summary>
-    /// Waits a few seconds at most for MailDev to hold the expected number of mails.
+    /// Waits a few seconds at most for a mail to reach MailDev, since two senders are async void.
     /// </summary>
-    private static async Task<JsonElement[]> Inbox(int expected)
+    private static async Task<JsonElement[]> Inbox()
     {
         JsonElement[] mails = [];
-        for (var i = 0; i < 50 && mails.Length < expected; i++)
+        for (var i = 0; i < 50 && mails.Length == 0; i++)
         {
             if (i > 0) await Task.Delay(100);
             mails = (await MailDev.GetFromJsonAsync<JsonElement[]>("/api/email"))!;
@@ -67,7 +61,7 @@ public class SMTPSenderTests
 
         Sender(Settings).SendNotification(job, applicant, new MemoryStream(resume));
 
-        var mail = Assert.Single(await Inbox(1));
+        var mail = Assert.Single(await Inbox());
         Assert.Equal("hr@harborlight.test", To(mail));
         Assert.Equal("New Application for Assistant Baker", Text(mail, "subject"));
         var attachment = Assert.Single(mail.GetProperty("attachments").EnumerateArray());
@@ -81,7 +75,7 @@ public class SMTPSenderTests
     {
         Sender(Settings).SendNotification2(job, applicant, "harborlight", new MemoryStream(), "careers.harborlight.test");
 
-        var mail = Assert.Single(await Inbox(1));
+        var mail = Assert.Single(await Inbox());
         Assert.Equal("hr@harborlight.test", To(mail));
         Assert.Equal("New Job Application Submission", Text(mail, "subject"));
         var html = Text(mail, "html");
@@ -95,7 +89,7 @@ public class SMTPSenderTests
     {
         Sender(Settings).SendNotificationToApplicant(job, applicant);
 
-        var mail = Assert.Single(await Inbox(1));
+        var mail = Assert.Single(await Inbox());
         Assert.Equal("ann@applicant.test", To(mail));
         Assert.Equal("Application Submission", Text(mail, "subject"));
         Assert.Contains("Hello Ann &lt;Lee&gt; &amp; Co", Text(mail, "html"));
@@ -109,6 +103,6 @@ public class SMTPSenderTests
 
         Assert.ThrowsAny<Exception>(() => Sender(settings).SendNotification(job, applicant, new MemoryStream([1])));
 
-        Assert.Empty(await MailDev.GetFromJsonAsync<JsonElement[]>("/api/email"));
+        Assert.Empty((await MailDev.GetFromJsonAsync<JsonElement[]>("/api/email"))!);
     }
 }
