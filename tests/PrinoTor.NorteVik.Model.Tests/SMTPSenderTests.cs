@@ -1,6 +1,5 @@
 using System.Net.Http.Json;
 using System.Text.Json;
-using Microsoft.Extensions.Configuration;
 using PrinoTor.NorteVik.Model.Helpers;
 
 namespace PrinoTor.NorteVik.Model.Tests;
@@ -33,8 +32,7 @@ public class SMTPSenderTests
         MailDev.DeleteAsync("/api/email/all").Result.EnsureSuccessStatusCode();
     }
 
-    private static SMTPSender Sender(Dictionary<string, string?> settings) =>
-        new(new ConfigurationBuilder().AddInMemoryCollection(settings).Build());
+    private static SMTPSender Sender(Dictionary<string, string?> settings) => new(SettingsCollection.Build(settings));
 
     /// <summary>
     /// Waits a few seconds at most for a mail to reach MailDev, since two senders are async void.
