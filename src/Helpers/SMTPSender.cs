@@ -38,22 +38,24 @@ namespace PrinoTor.NorteVik.Model.Helpers
             try
             {
                 client.Send(mail);
-                // Mail and client are disposed only after a successful send; on failure the
-                // exception propagates and they are not disposed here.
-                mail.Dispose();
-                client.Dispose();
             }
             catch (Exception)
             {
                 throw;
             }
+            finally
+            {
+                // Mail (with its attachment stream) and client are disposed whether or not the send
+                // succeeds; on failure the exception still propagates.
+                mail.Dispose();
+                client.Dispose();
+            }
         }
 
         /// <summary>
-        /// async void: the caller cannot await this or observe its exceptions, and the send may
-        /// still be running when the caller continues.
+        /// The caller awaits the send; the result is false when the messages API did not accept it.
         /// </summary>
-        public async void SendNotification2(Job job, Applicant applicant, string branding, Stream resume, string host)
+        public async Task<bool> SendNotification2(Job job, Applicant applicant, string branding, Stream resume, string host)
         {
             var request = new SendMessagesRequest()
             {
@@ -85,14 +87,15 @@ namespace PrinoTor.NorteVik.Model.Helpers
             {
                 var itemsResponse = await messagesApi.SendMessages(request);
                 var isSuccess = itemsResponse.IsSucess;
+                return isSuccess;
             }
         }
 
         /// <summary>
-        /// Sends the confirmation to the applicant's own address; like SendNotification2, it is
-        /// async void.
+        /// Sends the confirmation to the applicant's own address; like SendNotification2, it returns
+        /// whether the messages API accepted it.
         /// </summary>
-        public async void SendNotificationToApplicant(Job job, Applicant applicant)
+        public async Task<bool> SendNotificationToApplicant(Job job, Applicant applicant)
         {
             var request = new SendMessagesRequest()
             {
@@ -124,6 +127,7 @@ namespace PrinoTor.NorteVik.Model.Helpers
             {
                 var itemsResponse = await messagesApi.SendMessages(request);
                 var isSuccess = itemsResponse.IsSucess;
+                return isSuccess;
             }
         }
 

@@ -35,7 +35,7 @@ public class SMTPSenderTests
     private static SMTPSender Sender(Dictionary<string, string?> settings) => new(SettingsCollection.Build(settings));
 
     /// <summary>
-    /// Waits a few seconds at most for a mail to reach MailDev, since two senders are async void.
+    /// Waits a few seconds at most for a mail to show in MailDev's API.
     /// </summary>
     private static async Task<JsonElement[]> Inbox()
     {
@@ -71,7 +71,7 @@ public class SMTPSenderTests
     [Fact]
     public async Task SendNotification2_mails_HR_the_application_through_the_messages_API()
     {
-        Sender(Settings).SendNotification2(job, applicant, "harborlight", new MemoryStream(), "careers.harborlight.test");
+        Assert.True(await Sender(Settings).SendNotification2(job, applicant, "harborlight", new MemoryStream(), "careers.harborlight.test"));
 
         var mail = Assert.Single(await Inbox());
         Assert.Equal("hr@harborlight.test", To(mail));
@@ -85,12 +85,23 @@ public class SMTPSenderTests
     [Fact]
     public async Task SendNotificationToApplicant_confirms_to_the_applicant()
     {
-        Sender(Settings).SendNotificationToApplicant(job, applicant);
+        Assert.True(await Sender(Settings).SendNotificationToApplicant(job, applicant));
 
         var mail = Assert.Single(await Inbox());
         Assert.Equal("ann@applicant.test", To(mail));
         Assert.Equal("Application Submission", Text(mail, "subject"));
         Assert.Contains("Hello Ann &lt;Lee&gt; &amp; Co", Text(mail, "html"));
+    }
+
+    [Fact]
+    public async Task SendNotification2_reports_a_failed_send_of_the_messages_API()
+    {
+        var settings = new Dictionary<string, string?>(Settings);
+        settings.Remove("From");
+
+        Assert.False(await Sender(settings).SendNotification2(job, applicant, "harborlight", new MemoryStream(), "careers.harborlight.test"));
+
+        Assert.Empty((await MailDev.GetFromJsonAsync<JsonElement[]>("/api/email"))!);
     }
 
     [Fact]
