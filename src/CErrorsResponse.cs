@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Text.Json.Serialization;
 
 namespace PrinoTor.NorteVik.Model
 {
@@ -18,9 +19,10 @@ namespace PrinoTor.NorteVik.Model
         public string? code { get; set; }
         public string? description { get; set; }
         /// <summary>
-        /// Errors and errors differ only in case, so a case-insensitive serializer cannot tell the
-        /// two apart.
+        /// Errors and errors differ only in case, so Errors is kept out of JSON: the body's "errors"
+        /// always fills the map above, also with case-insensitive or camel-case options.
         /// </summary>
+        [JsonIgnore]
         public List<string> Errors { get; set; }
     }
 }

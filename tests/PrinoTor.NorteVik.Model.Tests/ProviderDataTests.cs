@@ -1,3 +1,4 @@
+using System.Text.Json;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Extensions.DependencyInjection;
 using PrinoTor.NorteVik.Model.Data;
@@ -50,5 +51,16 @@ public class ProviderDataTests : IClassFixture<WebApplicationFactory<Program>>
 
         Assert.Equal(applicant.Resume, await provider.GetResume(applicant.Id));
         await Assert.ThrowsAsync<HttpRequestException>(() => provider.GetJobById(Guid.NewGuid()));
+    }
+
+    [Fact]
+    public void An_API_error_body_read_with_web_defaults_fills_the_errors_map()
+    {
+        var body = """{"type":"about:blank","title":"One or more validation errors occurred.","status":400,"errors":{"Email":["The Email field is required."]}}""";
+
+        var response = JsonSerializer.Deserialize<CErrorsResponse>(body, new JsonSerializerOptions(JsonSerializerDefaults.Web))!;
+
+        Assert.Equal(400, response.status);
+        Assert.Equal(["The Email field is required."], response.errors["Email"]);
     }
 }
