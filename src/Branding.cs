@@ -63,10 +63,11 @@ public class Branding : IEquatable<Branding>
     }
 
     /// <summary>
-    /// Two brands are equal when their identifiers match, whatever their names or collections hold.
+    /// Two brands are equal when their identifiers match, whatever their names or collections hold;
+    /// no brand equals null.
     /// </summary>
     public bool Equals(Branding? other)
     {
-        return Id.Equals(other.Id);
+        return other is not null && Id.Equals(other.Id);
     }
 }

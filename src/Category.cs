@@ -62,11 +62,11 @@ public class Category : IEquatable<Category>, IEqualityComparer<Category>
 
     /// <summary>
     /// Equality here compares names only, so two categories with different identifiers but the same
-    /// name count as equal.
+    /// name count as equal; no category equals null.
     /// </summary>
     public bool Equals(Category? other)
     {
-        return this.Name.Equals(other.Name);
+        return other is not null && this.Name == other.Name;
     }
 
     /// <summary>
