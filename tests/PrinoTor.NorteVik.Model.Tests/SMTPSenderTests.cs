@@ -34,6 +34,15 @@ public class SMTPSenderTests
 
     private static SMTPSender Sender(Dictionary<string, string?> settings) => new(SettingsCollection.Build(settings));
 
+    private static SMTPSender SenderWithout(string key)
+    {
+        var settings = new Dictionary<string, string?>(Settings);
+        settings.Remove(key);
+        return Sender(settings);
+    }
+
+    private static async Task<JsonElement[]> Mails() => (await MailDev.GetFromJsonAsync<JsonElement[]>("/api/email"))!;
+
     /// <summary>
     /// Waits a few seconds at most for a mail to show in MailDev's API.
     /// </summary>
@@ -43,7 +52,7 @@ public class SMTPSenderTests
         for (var i = 0; i < 50 && mails.Length == 0; i++)
         {
             if (i > 0) await Task.Delay(100);
-            mails = (await MailDev.GetFromJsonAsync<JsonElement[]>("/api/email"))!;
+            mails = await Mails();
         }
         return mails;
     }
@@ -96,22 +105,16 @@ public class SMTPSenderTests
     [Fact]
     public async Task SendNotification2_reports_a_failed_send_of_the_messages_API()
     {
-        var settings = new Dictionary<string, string?>(Settings);
-        settings.Remove("From");
+        Assert.False(await SenderWithout("From").SendNotification2(job, applicant, "harborlight", new MemoryStream(), "careers.harborlight.test"));
 
-        Assert.False(await Sender(settings).SendNotification2(job, applicant, "harborlight", new MemoryStream(), "careers.harborlight.test"));
-
-        Assert.Empty((await MailDev.GetFromJsonAsync<JsonElement[]>("/api/email"))!);
+        Assert.Empty(await Mails());
     }
 
     [Fact]
     public async Task SendNotification_without_a_port_throws_and_sends_nothing()
     {
-        var settings = new Dictionary<string, string?>(Settings);
-        settings.Remove("SMTPPort");
+        Assert.ThrowsAny<Exception>(() => SenderWithout("SMTPPort").SendNotification(job, applicant, new MemoryStream([1])));
 
-        Assert.ThrowsAny<Exception>(() => Sender(settings).SendNotification(job, applicant, new MemoryStream([1])));
-
-        Assert.Empty((await MailDev.GetFromJsonAsync<JsonElement[]>("/api/email"))!);
+        Assert.Empty(await Mails());
     }
 }
