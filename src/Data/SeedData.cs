@@ -75,7 +75,7 @@ namespace PrinoTor.NorteVik.Model.Data;
             // leave it for the key to be filled when saved. Titles may repeat ("Assistant
             // Restaurant Manager" appears twice) and summaries may not match the title, so nothing
             // should assume a title or summary is unique.
-            List<Job> jobs1 = new List<Job>()
+            List<Job> jobs = new List<Job>()
             {
                 new Job()
                 {
@@ -180,38 +180,38 @@ namespace PrinoTor.NorteVik.Model.Data;
                     // Referencing the same object instances, instead of copying them, is what lets
                     // one applicant or job be stored once and shared by several join rows.
                     Applicant = applicants[0],
-                    Job = jobs1[0]
+                    Job = jobs[0]
                 },
                 new ApplicantJob()
                 {
                     Applicant = applicants[0],
-                    Job = jobs1[1]
+                    Job = jobs[1]
                 },
                 new ApplicantJob()
                 {
                     Applicant = applicants[0],
-                    Job = jobs1[2]
+                    Job = jobs[2]
                 },
                 new ApplicantJob()
                 {
                     Applicant = applicants[1],
-                    Job = jobs1[0]
+                    Job = jobs[0]
                 },
                 new ApplicantJob()
                 {
                     Applicant = applicants[2],
-                    Job = jobs1[0]
+                    Job = jobs[0]
                 },
                 new ApplicantJob()
                 {
                     Applicant = applicants[2],
-                    Job = jobs1[4]
+                    Job = jobs[4]
                 }
             };
 
             // create one branding
             List<Branding> brandings = new() { 
-                new Branding() { Name = "HARBORLIGHT", Categories = categories, Jobs = jobs1}
+                new Branding() { Name = "HARBORLIGHT", Categories = categories, Jobs = jobs}
             };
 
             // Role Id and Name hold the same constant so that code can look roles up by the
@@ -229,7 +229,7 @@ namespace PrinoTor.NorteVik.Model.Data;
             db.Roles.AddRange(roles);
 
             // Adding the brand also attaches, by reachability, its categories, their icon entries
-            // and every job in jobs1.
+            // and every job in jobs.
             db.Brandings.AddRange(brandings);
 
             // Adding the join rows brings in the applicants, which are reachable from nowhere
