@@ -87,10 +87,10 @@ public class Category : IEquatable<Category>, IEqualityComparer<Category>
     /// A null category or a null name hashes to 0, which keeps hashing consistent with name
     /// equality when used with Distinct or a HashSet.
     /// </summary>
-    public int GetHashCode(Category product)
+    public int GetHashCode(Category category)
     {
-        if (product is null) return 0;
+        if (category is null) return 0;
 
-        return product.Name?.GetHashCode() ?? 0;
+        return category.Name?.GetHashCode() ?? 0;
     }
 }
