@@ -57,14 +57,12 @@ namespace PrinoTor.NorteVik.Model.Helpers
 
         public string EncryptUser(string user)
         {
-            string encrypted = Aes.Encrypt(user, Key);
-            return encrypted;
+            return Aes.Encrypt(user, Key);
         }
 
         public string DecryptUser(string user)
         {
-            string encrypted = Aes.Decrypt(user, Key);
-            return encrypted;
+            return Aes.Decrypt(user, Key);
         }
 
     }
