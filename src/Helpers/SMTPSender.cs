@@ -86,8 +86,7 @@ namespace PrinoTor.NorteVik.Model.Helpers
             using (var messagesApi = new SmptMessagesApi4(configuration["ApiKey"]))
             {
                 var itemsResponse = await messagesApi.SendMessages(request);
-                var isSuccess = itemsResponse.IsSucess;
-                return isSuccess;
+                return itemsResponse.IsSucess;
             }
         }
 
@@ -126,8 +125,7 @@ namespace PrinoTor.NorteVik.Model.Helpers
             using (var messagesApi = new SmptMessagesApi4(configuration["ApiKey"]))
             {
                 var itemsResponse = await messagesApi.SendMessages(request);
-                var isSuccess = itemsResponse.IsSucess;
-                return isSuccess;
+                return itemsResponse.IsSucess;
             }
         }
 
