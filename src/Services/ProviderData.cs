@@ -1,10 +1,4 @@
 using System.Net.Http.Json;
-using System.Text.Json;
-using PrinoTor.NorteVik.Model.Data;
-using Azure;
-using Azure.Storage.Blobs;
-using Azure.Storage.Blobs.Models;
-using JsonSerializer = System.Text.Json.JsonSerializer;
 
 namespace PrinoTor.NorteVik.Model.Services;
 
@@ -33,7 +27,7 @@ public class ProviderData : IProviderDataService
     public async Task<Branding?> GetBrandingAsync()
     {
         // Returns a single brand, not a list; a JSON null body yields null.
-        return await Http.GetFromJsonAsync<Branding>($"/brandings");
+        return await Http.GetFromJsonAsync<Branding>("/brandings");
     }
 
 
